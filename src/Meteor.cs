@@ -7,9 +7,12 @@ public class Meteor : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        // Start runs once, so this push and the height check happen only at spawn and never
-        // afterwards.
         meteor.AddForce(0, gravity, 0, ForceMode.VelocityChange);
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
         if (transform.position.y < -4.5)
         {
             Debug.Log("This has to be destroyed");
