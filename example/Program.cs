@@ -1,4 +1,4 @@
-// The start: builds the scenes and plays them from typed commands.
+// The start: builds the scenes and plays typed commands.
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
@@ -32,25 +32,24 @@ public static class Program
         Object.All<MonoBehaviour>().ForEach(b => b.GetType().GetMethod(line)?.Invoke(b, null));
     }
 
-    static void Menu() => new GameObject("Menu") { new StartGame(), new Quit() };
+    static void Menu() => new GameObject("Menu", new StartGame(), new Quit());
 
     static void Game()
     {
-        new GameObject("Main Camera") { new Camera() };
-        var body = new Rigidbody { drag = 10 };
-        new GameObject("Spaceship") { new Collider(), body, new ship { rb = body } }.transform.position = new Vector3(0, -4, -2);
-        var block = new GameObject("Block") { new Collider() }.transform;
+        new GameObject("Main Camera", new Camera());
+        var body = new Rigidbody();
+        new GameObject("Spaceship", new Collider(), body, new ship { rb = body }).transform.position = new Vector3(0, -4, -2);
+        var block = new GameObject("Block", new Collider()).transform;
         block.position = new Vector3(0, -5.5f, -2);
         block.localScale = new Vector3(18, 1, 1);
         var rock = new Rigidbody();
-        var meteor = new GameObject("Meteor") { new Collider(), rock, new Meteor { meteor = rock }, new collision() };
+        var meteor = new GameObject("Meteor", new Collider(), rock, new Meteor { meteor = rock }, new collision()) { tag = "Meteorstone" };
         Object.objects.Remove(meteor);
-        meteor.tag = "Meteorstone";
-        var spawner = new GameObject("Spawner") { new spawnmeteor { meteorprefab = meteor } };
+        var spawner = new GameObject("Spawner", new spawnmeteor { meteorprefab = meteor });
         var text = new Text();
-        new GameObject("Score") { text, new score { scoretext = text } };
-        var gameover = new GameObject("Game Over") { new Restart(), new Quit() };
+        new GameObject("Score", text, new score { scoretext = text });
+        var gameover = new GameObject("Game Over", new Restart(), new Quit());
         gameover.SetActive(false);
-        new GameObject("Game Manager") { new GameManager { gameoverUI = gameover, autospawnscript = spawner } };
+        new GameObject("Game Manager", new GameManager { gameoverUI = gameover, autospawnscript = spawner });
     }
 }

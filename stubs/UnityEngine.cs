@@ -1,4 +1,4 @@
-// A stand-in for the Unity engine: what the scripts and example/ call; Object runs the frames.
+// A stand-in for the Unity engine; Object runs the frames.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -26,8 +26,6 @@ public class Object
 
     static void Send(IEnumerable<Component> to, string message, params object[] args) => to.ToList().ForEach(s => s.GetType().GetMethod(message, BindingFlags.Instance | BindingFlags.NonPublic)?.Invoke(s, args));
 
-    static bool Overlap(Transform a, Transform b) => Math.Abs(a.position.x - b.position.x) * 2 < a.localScale.x + b.localScale.x && Math.Abs(a.position.y - b.position.y) * 2 < a.localScale.y + b.localScale.y;
-
     public static void Step()
     {
         Time.time += Time.deltaTime;
@@ -36,13 +34,11 @@ public class Object
         foreach (var body in All<Rigidbody>())
         {
             body.velocity.y = body.constraints.HasFlag(RigidbodyConstraints.FreezePositionY) ? 0 : body.velocity.y - 9.81f * Time.deltaTime;
-            body.velocity *= 1 - body.drag * Time.deltaTime;
             body.transform.position += body.velocity * Time.deltaTime;
         }
-        var colliders = All<Collider>();
-        foreach (var a in colliders)
+        foreach (var a in All<Collider>())
         {
-            colliders.Where(b => b != a && Overlap(a.transform, b.transform)).ToList().ForEach(b => Send(a.gameObject.components, "OnCollisionEnter", new Collision(b)));
+            All<Collider>().Where(b => b != a && a.transform.Overlaps(b.transform)).ToList().ForEach(b => Send(a.gameObject.components, "OnCollisionEnter", new Collision(b)));
         }
         Send(All<MonoBehaviour>(), "Update");
         All<MonoBehaviour>().SelectMany(s => s.routines).Where(r => ((WaitForSeconds)r.Current).until <= Time.time).ToList().ForEach(r => r.MoveNext());
@@ -58,39 +54,31 @@ public class Object
 
     public static GameObject Instantiate(GameObject prefab)
     {
-        var copy = (GameObject)prefab.MemberwiseClone();
-        copy.components = prefab.components.Select(c => (Component)c.MemberwiseClone()).ToList();
+        var copy = new GameObject(prefab.name, prefab.components.Skip(1).Select(c => (Component)c.MemberwiseClone()).ToArray()) { tag = prefab.tag };
         foreach (var (c, f) in copy.components.SelectMany(c => c.GetType().GetFields(), (c, f) => (c, f)))
         {
             int i = prefab.components.IndexOf(f.GetValue(c) as Component);
-            f.SetValue(c, f.Name == "gameObject" ? copy : i < 0 ? f.GetValue(c) : copy.components[i]);
+            f.SetValue(c, i < 0 ? f.GetValue(c) : copy.components[i]);
         }
-        objects.Add(copy);
         return copy;
     }
 }
 
-public class GameObject : Object, IEnumerable
+public class GameObject : Object
 {
     public string name, tag;
     public bool activeSelf = true;
-    internal List<Component> components = [];
+    internal List<Component> components;
     public Transform transform => GetComponent<Transform>();
     public T GetComponent<T>() => components.OfType<T>().FirstOrDefault();
     public void SetActive(bool value) => activeSelf = value;
-    public IEnumerator GetEnumerator() => components.GetEnumerator();
 
-    public GameObject(string name)
+    public GameObject(string name, params Component[] parts)
     {
         this.name = name;
-        Add(new Transform());
+        components = [new Transform(), .. parts];
+        components.ForEach(c => c.gameObject = this);
         objects.Add(this);
-    }
-
-    public void Add(Component component)
-    {
-        component.gameObject = this;
-        components.Add(component);
     }
 }
 
@@ -105,6 +93,7 @@ public class Component : Object
 public class Transform : Component
 {
     public Vector3 position, localScale = new(1, 1, 1);
+    internal bool Overlaps(Transform b) => Math.Abs(position.x - b.position.x) * 2 < localScale.x + b.localScale.x && Math.Abs(position.y - b.position.y) * 2 < localScale.y + b.localScale.y;
 }
 
 public class Collider : Component { }
@@ -121,7 +110,6 @@ public enum RigidbodyConstraints { FreezePositionY = 1, FreezeRotationY }
 public class Rigidbody : Component
 {
     public Vector3 velocity;
-    public float drag;
     public RigidbodyConstraints constraints;
     public void AddForce(float x, float y, float z, ForceMode mode) => velocity += new Vector3(x, y, z);
 }
