@@ -10,7 +10,7 @@ public static class Program
         Begin();
         for (string line; Application.isPlaying && (line = System.Console.ReadLine()) != null;)
         {
-            Command(line);
+            System.Console.WriteLine(Command(line));
         }
     }
 
@@ -20,7 +20,7 @@ public static class Program
         SceneManager.LoadScene(0);
     }
 
-    public static void Command(string line)
+    public static string Command(string line)
     {
         var words = line.Split(' ');
         Input.held.Add(words[0]);
@@ -30,6 +30,7 @@ public static class Program
         }
         Input.held.Clear();
         Object.All<MonoBehaviour>().ForEach(b => b.GetType().GetMethod(line)?.Invoke(b, null));
+        return string.Join(", ", Object.objects.FindAll(g => g.activeSelf).ConvertAll(g => $"{g.name} {g.transform.position.x:0.#} {g.transform.position.y:0.#}")) + ", score " + Object.FindObjectOfType<Text>()?.text;
     }
 
     static void Menu() => new GameObject("Menu", new StartGame(), new Quit());
