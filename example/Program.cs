@@ -30,7 +30,7 @@ public static class Program
         }
         Input.held.Clear();
         Object.All<MonoBehaviour>().ForEach(b => b.GetType().GetMethod(line)?.Invoke(b, null));
-        return string.Join(", ", Object.objects.FindAll(g => g.activeSelf).ConvertAll(g => $"{g.name} {g.transform.position.x:0.#} {g.transform.position.y:0.#}")) + ", score " + Object.FindObjectOfType<Text>()?.text;
+        return string.Join(", ", Object.All<Transform>().ConvertAll(t => $"{t.name} {t.position.x:0.#} {t.position.y:0.#}")) + ", score " + Object.FindObjectOfType<Text>()?.text;
     }
 
     static void Menu() => new GameObject("Menu", new StartGame(), new Quit());
