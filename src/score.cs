@@ -9,8 +9,8 @@ public class score : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // Adds a fixed step per frame, so the score grows faster at higher frame rates.
-        timer = timer + 0.1f;
+        // Adds five points a second, whatever the frame rate.
+        timer = timer + 5 * Time.deltaTime;
         scoretext.text = timer.ToString("0");
     }
 }
