@@ -22,7 +22,7 @@ public class spawnmeteor : MonoBehaviour
     {
 
 
-        GameObject meteor = Instantiate(meteorprefab) as GameObject;
+        GameObject meteor = Instantiate(meteorprefab);
         // Spawning at twice the top bound starts meteors above the visible area so they fall into
         // view.
         meteor.transform.position = new Vector3(Random.Range(-screenBounds.x, screenBounds.x), screenBounds.y * 2, -2f);
